@@ -1,0 +1,48 @@
+#pragma warning disable 1591
+
+namespace ASP
+{
+    using HC.Web.Models.AddOns;
+    using HC.Web.Models.Plan;
+    using HC.Web.Models.Resource;
+    using System;
+    using System.Dynamic;
+    using System.Linq.Expressions;
+    using System.Web;
+    using System.Web.Helpers;
+    using System.Web.Mvc;
+    using System.Web.Mvc.Ajax;
+    using System.Web.Mvc.Html;
+    using System.Web.Routing;
+    using System.Web.Security;
+    using System.Web.Profile;
+    using System.Web.UI;
+    using System.Web.WebPages;
+    using WebGrease;
+
+    public partial class _Page_Views_Plan_PlanDetails_cshtml : System.Web.Mvc.WebViewPage<HC.Web.Models.Plan.PlanModel>
+    {
+        /// <summary>
+        /// Static delegate fields are shared by every render of this page on every request, so any
+        /// delegate stored here must not capture per-request state.
+        /// </summary>
+        private static System.Func<HC.Web.Models.Plan.PlanResourceModel, bool> planResourceFilter;
+        /// <summary>
+        /// This selector and the one below must both return int, since a join matches keys of one
+        /// type by equality.
+        /// </summary>
+        private static System.Func<HC.Web.Models.Resource.ResourceModel, int> resourceKeySelector;
+        private static System.Func<HC.Web.Models.Plan.PlanResourceModel, int> planResourceKeySelector;
+        /// <summary>
+        /// Each joined row pairs one ResourceModel with one PlanResourceModel; the two string
+        /// selectors below read from these rows.
+        /// </summary>
+        private static System.Func<HC.Web.Models.Resource.ResourceModel, HC.Web.Models.Plan.PlanResourceModel, global::f<int, string, string, string, string, string, string>> resourceJoinSelector;
+        private static System.Func<global::f<int, string, string, string, string, string, string>, string> resourceRowFirstKey;
+        private static System.Func<global::f<int, string, string, string, string, string, string>, string> resourceRowSecondKey;
+        private static System.Func<HC.Web.Models.Plan.PlanResourceModel, bool> planResourceSummaryFilter;
+        private static System.Func<HC.Web.Models.Plan.PlanResourceModel, global::g<string, int, int>> planResourceSummarySelector;
+        private static System.Func<HC.Web.Models.AddOns.SoldAddOnModel, global::h<string, int, int, int>> soldAddOnSummarySelector;
+    }
+}
+#pragma warning restore 1591
