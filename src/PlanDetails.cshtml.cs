@@ -7,6 +7,7 @@ namespace ASP
     using HC.Web.Models.Resource;
     using System;
     using System.Dynamic;
+    using System.Linq;
     using System.Linq.Expressions;
     using System.Web;
     using System.Web.Helpers;
@@ -43,6 +44,22 @@ namespace ASP
         private static System.Func<HC.Web.Models.Plan.PlanResourceModel, bool> planResourceSummaryFilter;
         private static System.Func<HC.Web.Models.Plan.PlanResourceModel, global::g<string, int, int>> planResourceSummarySelector;
         private static System.Func<HC.Web.Models.AddOns.SoldAddOnModel, global::h<string, int, int, int>> soldAddOnSummarySelector;
+
+        public override void Execute()
+        {
+            var resources = Model.Resources.Join(
+                Model.PlanResources.Where(planResourceFilter ??= p => p.Quantity > 0),
+                resourceKeySelector ??= r => r.Id,
+                planResourceKeySelector ??= p => p.ResourceId,
+                resourceJoinSelector ??= (r, p) => new(r.Id, r.Group, r.Name, r.Unit, r.Description, p.Quantity.ToString(), p.Price.ToString()))
+                .OrderBy(resourceRowFirstKey ??= x => x.Group)
+                .ThenBy(resourceRowSecondKey ??= x => x.Name);
+            Write(new WebGrid(resources).GetHtml());
+            Write(new WebGrid(Model.PlanResources.Where(planResourceSummaryFilter ??= p => p.Price > 0)
+                .Select(planResourceSummarySelector ??= p => new(p.Name, p.Quantity, p.Price))).GetHtml());
+            Write(new WebGrid(Model.SoldAddOns
+                .Select(soldAddOnSummarySelector ??= a => new(a.Name, a.Quantity, a.Price, a.Quantity * a.Price))).GetHtml());
+        }
     }
 }
 #pragma warning restore 1591
