@@ -38,12 +38,12 @@ namespace ASP
         /// Each joined row pairs one ResourceModel with one PlanResourceModel; the two string
         /// selectors below read from these rows.
         /// </summary>
-        private static System.Func<HC.Web.Models.Resource.ResourceModel, HC.Web.Models.Plan.PlanResourceModel, global::f<int, string, string, string, string, string, string>> resourceJoinSelector;
-        private static System.Func<global::f<int, string, string, string, string, string, string>, string> resourceRowFirstKey;
-        private static System.Func<global::f<int, string, string, string, string, string, string>, string> resourceRowSecondKey;
+        private static System.Func<HC.Web.Models.Resource.ResourceModel, HC.Web.Models.Plan.PlanResourceModel, global::ResourceRow<int, string, string, string, string, string, string>> resourceJoinSelector;
+        private static System.Func<global::ResourceRow<int, string, string, string, string, string, string>, string> resourceRowFirstKey;
+        private static System.Func<global::ResourceRow<int, string, string, string, string, string, string>, string> resourceRowSecondKey;
         private static System.Func<HC.Web.Models.Plan.PlanResourceModel, bool> planResourceSummaryFilter;
-        private static System.Func<HC.Web.Models.Plan.PlanResourceModel, global::g<string, int, int>> planResourceSummarySelector;
-        private static System.Func<HC.Web.Models.AddOns.SoldAddOnModel, global::h<string, int, int, int>> soldAddOnSummarySelector;
+        private static System.Func<HC.Web.Models.Plan.PlanResourceModel, global::PlanResourceRow<string, int, int>> planResourceSummarySelector;
+        private static System.Func<HC.Web.Models.AddOns.SoldAddOnModel, global::SoldAddOnRow<string, int, int, int>> soldAddOnSummarySelector;
 
         public override void Execute()
         {
